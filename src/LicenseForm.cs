@@ -79,18 +79,22 @@ namespace PhoneSearcher
                 buttonTrial.Enabled = false;
         }
 
+        /// <summary>
+        /// Asks for the exit with Abort, which the owner acts on once the dialog's own message
+        /// loop has ended; Mono's Application.Exit, called from inside that loop, ends only it.
+        /// </summary>
         private void LicenseForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (regInfo.Expired)
             {
-                Application.Exit();
+                DialogResult = DialogResult.Abort;
             }
             else
             {
                 // Reached by the trial button and by a successful registration, both of which set
                 // OK before closing; any other close leaves another result and exits.
                 if (DialogResult != DialogResult.OK)
-                    Application.Exit();
+                    DialogResult = DialogResult.Abort;
             }
         }
 

@@ -845,14 +845,16 @@ namespace PhoneSearcher
 
         /// <summary>
         /// Sets canceled first so any running search stops at its next page check. Then the dialog
-        /// edits regInfo directly, and the title is switched if it reports registration.
+        /// edits regInfo directly, and the title is switched if it reports registration; an Abort
+        /// from it exits.
         /// </summary>
         void ShowLicenseForm()
         {
             buttonStop_Click(null, EventArgs.Empty);
             LicenseForm licenseForm = new LicenseForm();
             licenseForm.RegInfo = regInfo;
-            licenseForm.ShowDialog(this);
+            if (licenseForm.ShowDialog(this) == DialogResult.Abort)
+                Application.Exit();
             if (regInfo.Registered)
             {
                 SetWindowTitle();
