@@ -445,7 +445,7 @@ namespace PhoneSearcher
             }
             catch (Exception ex)
             {
-                InvokeWriter("GoogleSearcher: " + ex.Message);
+                InvokeWriter("MSNSearcher: " + ex.Message);
                 return false;
             }
         }
@@ -498,7 +498,7 @@ namespace PhoneSearcher
             }
             catch (Exception ex)
             {
-                InvokeWriter("GoogleSearcher: " + ex.Message);
+                InvokeWriter("YahooSearcher: " + ex.Message);
                 return false;
             }
         }
@@ -689,7 +689,7 @@ namespace PhoneSearcher
             }
             catch (Exception ex)
             {
-                InvokeWriter("YouTubeSearcher: " + ex.Message);
+                InvokeWriter("YellowPagesSearcher: " + ex.Message);
                 return false;
             }
         }
@@ -756,7 +756,7 @@ namespace PhoneSearcher
             }
             catch (Exception ex)
             {
-                InvokeWriter("SuperPagesSearcher: " + ex.Message);
+                InvokeWriter("SwitchboardSearcher: " + ex.Message);
                 return false;
             }
         }
