@@ -1,7 +1,8 @@
 /*
- * Checks a serial number against the name and e-mail it was issued to. A serial is the maker's RSA
- * signature (SHA-256, PKCS #1) of "name\nmail", written in Base64; only the public half of the
- * maker's key is here, so the check can undo the signature but no serial can be made from it.
+ * Checks a serial number against the name and e-mail it was issued to. A serial is an RSA signature
+ * (SHA-256, PKCS #1) of "name\nmail", written in Base64. Only the public half of the signing key is
+ * here; the private half, which issues serials, is not part of this project, so the check can undo
+ * a signature but no serial can be made from it.
  */
 using System;
 using System.Security.Cryptography;
