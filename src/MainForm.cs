@@ -632,7 +632,8 @@ namespace PhoneSearcher
         }
 
         /// <summary>
-        /// The first page's "Last" link supplies both the paging path and the last page number.
+        /// The first page's "Last" link supplies both the paging path and the last page number;
+        /// without one, the results fit on one page and the first request's path is used.
         /// Each page URL is the site root plus that path plus the page index.
         /// </summary>
         bool SearchYellowPages(List<string> phones, CookieContainer cookies, string useragent, string phrase)
@@ -659,7 +660,7 @@ namespace PhoneSearcher
 
                 // Group 1 is the href up to and including "page=", e.g. "/search?…&page=", so
                 // appending j selects page j.
-                string strToMatch = getPagesCount.Groups[1].Value;
+                string strToMatch = getPagesCount.Success ? getPagesCount.Groups[1].Value : "/search?search_terms=" + HttpUtility.UrlEncode(phrase) + "&expansion_factor=4&page=";
                 // Get Phones
                 for (int j = 1; j <= result; ++j)
                 {

@@ -4,6 +4,7 @@ SuperPages, Switchboard), which are out of reach here. It is an HTTP proxy on 12
 http_proxy at it and the program's own addresses reach it unchanged. Each page is computed from the
 request: the listings of listings.txt that hold every word of the phrase, one page of them at the
 offset asked for, and the markers that the program reads (result count, Next link, pager, session id).
+As on the sites, the links to further pages are left out where the results fit on one page.
 
 Usage: python3 stubs/sites.py [port]   (port 8888 by default)
 """
@@ -76,8 +77,9 @@ def render(host, query):
             items += '<a href="/results.aspx?q=%s&first=%d">Next</a>' % (enc, start + size + 1)
     elif host == "www.yellowpages.com":
         head = "<p>%s</p>" % shown
-        items += '<div class="pager"><a href="/search?search_terms=%s&page=%d">Last</a></div>' % (
-            enc, max(1, math.ceil(total / size)))
+        if total > size:
+            items += '<div class="pager"><a href="/search?search_terms=%s&page=%d">Last</a></div>' % (
+                enc, math.ceil(total / size))
     elif host == "yellowpages.superpages.com":
         head = "<strong>Results %d-%d of %d</strong>" % (a, b, total)
     else:

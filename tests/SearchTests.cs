@@ -117,18 +117,19 @@ namespace PhoneSearcher.Tests
         }
 
         [Theory]
-        [InlineData(0)] // YouTube
-        [InlineData(1)] // Google
-        [InlineData(2)] // YellowPages
-        [InlineData(3)] // Yahoo
-        [InlineData(4)] // MSN
-        [InlineData(5)] // SuperPages
-        [InlineData(6)] // Switchboard
-        public void EveryPageIsReadAndEachNumberAppendedOnce(int engine)
+        [InlineData(0, "plumbing")] // YouTube
+        [InlineData(1, "plumbing")] // Google
+        [InlineData(2, "plumbing")] // YellowPages
+        [InlineData(2, "acme")]     // YellowPages, one page with no pager
+        [InlineData(3, "plumbing")] // Yahoo
+        [InlineData(4, "plumbing")] // MSN
+        [InlineData(5, "plumbing")] // SuperPages
+        [InlineData(6, "plumbing")] // Switchboard
+        public void EveryPageIsReadAndEachNumberAppendedOnce(int engine, string phrase)
         {
             File.WriteAllText(output, "(555) 000-0000\n");
-            string log = Search(engine, "plumbing");
-            Assert.Equal(new[] { "(555) 000-0000" }.Concat(sites.Numbers("plumbing")), File.ReadAllLines(output));
+            string log = Search(engine, phrase);
+            Assert.Equal(new[] { "(555) 000-0000" }.Concat(sites.Numbers(phrase)), File.ReadAllLines(output));
             Assert.EndsWith("Ended\r\n", log);
         }
 
