@@ -80,18 +80,33 @@ namespace PhoneSearcher
         /// <summary>
         /// Worker-side entry to WriteLine. Control.Invoke blocks until the UI thread has written
         /// the line, so log order matches call order; teh must already be set by MainForm_Load.
+        /// Once the window has closed, Invoke throws InvalidOperationException (or its subclass
+        /// ObjectDisposedException) and the line is dropped, as there is no log left to write to.
         /// </summary>
         private void InvokeWriter(string text)
         {
-            Invoke(teh, new object[] { text });
+            try
+            {
+                Invoke(teh, new object[] { text });
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         /// <summary>
-        /// Worker-side call that re-enables Start and the settings once a run ends.
+        /// Worker-side call that re-enables Start and the settings once a run ends; like
+        /// InvokeWriter, it does nothing once the window has closed.
         /// </summary>
         public void InvokeEnableInterface()
         {
-            Invoke(eeh);
+            try
+            {
+                Invoke(eeh);
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         /// <summary>
