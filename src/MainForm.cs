@@ -310,7 +310,7 @@ namespace PhoneSearcher
                 // The case numbers must follow the order of items in comboBoxEngine.
                 switch (searchType)
                 {
-                    case 0: SearchYoutTube(phones, cookies, useragent, textBoxPhrase.Text); break;
+                    case 0: SearchYouTube(phones, cookies, useragent, textBoxPhrase.Text); break;
                     case 1: SearchGoogle(phones, cookies, useragent, textBoxPhrase.Text); break;
                     case 2: SearchYellowPages(phones, cookies, useragent, textBoxPhrase.Text); break;
                     case 3: SearchYahoo(phones, cookies, useragent, textBoxPhrase.Text); break;
@@ -577,7 +577,7 @@ namespace PhoneSearcher
         /// Video search with 20 results per page and at most 50 pages. Numbers are taken only from
         /// the description spans, not from the whole page.
         /// </summary>
-        bool SearchYoutTube(List<string> phones, CookieContainer cookies, string useragent, string phrase)
+        bool SearchYouTube(List<string> phones, CookieContainer cookies, string useragent, string phrase)
         {
             try
             {
