@@ -25,7 +25,7 @@ namespace PhoneSearcher
             this.label2 = new System.Windows.Forms.Label();
             this.textBoxOutput = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.buttonBrowseProxies = new System.Windows.Forms.Button();
+            this.buttonBrowseOutput = new System.Windows.Forms.Button();
             this.textBoxPhrase = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -97,7 +97,7 @@ namespace PhoneSearcher
             this.groupBoxSettings.Controls.Add(this.label2);
             this.groupBoxSettings.Controls.Add(this.textBoxOutput);
             this.groupBoxSettings.Controls.Add(this.label5);
-            this.groupBoxSettings.Controls.Add(this.buttonBrowseProxies);
+            this.groupBoxSettings.Controls.Add(this.buttonBrowseOutput);
             this.groupBoxSettings.Controls.Add(this.textBoxPhrase);
             this.groupBoxSettings.Controls.Add(this.label1);
             this.groupBoxSettings.Location = new System.Drawing.Point(12, 93);
@@ -152,16 +152,16 @@ namespace PhoneSearcher
             this.label5.TabIndex = 18;
             this.label5.Text = "Output";
             // 
-            // buttonBrowseProxies
+            // buttonBrowseOutput
             // 
-            this.buttonBrowseProxies.BackColor = System.Drawing.Color.Beige;
-            this.buttonBrowseProxies.Location = new System.Drawing.Point(298, 88);
-            this.buttonBrowseProxies.Name = "buttonBrowseProxies";
-            this.buttonBrowseProxies.Size = new System.Drawing.Size(75, 23);
-            this.buttonBrowseProxies.TabIndex = 20;
-            this.buttonBrowseProxies.Text = "Browse";
-            this.buttonBrowseProxies.UseVisualStyleBackColor = false;
-            this.buttonBrowseProxies.Click += new System.EventHandler(this.buttonBrowseProxies_Click);
+            this.buttonBrowseOutput.BackColor = System.Drawing.Color.Beige;
+            this.buttonBrowseOutput.Location = new System.Drawing.Point(298, 88);
+            this.buttonBrowseOutput.Name = "buttonBrowseOutput";
+            this.buttonBrowseOutput.Size = new System.Drawing.Size(75, 23);
+            this.buttonBrowseOutput.TabIndex = 20;
+            this.buttonBrowseOutput.Text = "Browse";
+            this.buttonBrowseOutput.UseVisualStyleBackColor = false;
+            this.buttonBrowseOutput.Click += new System.EventHandler(this.buttonBrowseOutput_Click);
             // 
             // textBoxPhrase
             // 
@@ -283,7 +283,7 @@ namespace PhoneSearcher
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox textBoxOutput;
         private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.Button buttonBrowseProxies;
+        private System.Windows.Forms.Button buttonBrowseOutput;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.ComboBox comboBoxEngine;

@@ -113,7 +113,7 @@ namespace PhoneSearcher
         /// Picks the output file. Cancelling the dialog empties the path, which VerifyFields then
         /// rejects on the next Start.
         /// </summary>
-        private void buttonBrowseProxies_Click(object sender, EventArgs e)
+        private void buttonBrowseOutput_Click(object sender, EventArgs e)
         {
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {

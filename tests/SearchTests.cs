@@ -167,11 +167,11 @@ namespace PhoneSearcher.Tests
                 MainForm form = StartTrial();
                 Field<SaveFileDialog>(form, "saveFileDialog1").FileName = output;
                 WhenShown<Form>(dialog => dialog.AcceptButton.PerformClick());
-                Call(form, "buttonBrowseProxies_Click", null, EventArgs.Empty);
+                Call(form, "buttonBrowseOutput_Click", null, EventArgs.Empty);
                 Assert.Equal(output, Field<TextBox>(form, "textBoxOutput").Text);
 
                 WhenShown<Form>(dialog => dialog.Close());
-                Call(form, "buttonBrowseProxies_Click", null, EventArgs.Empty);
+                Call(form, "buttonBrowseOutput_Click", null, EventArgs.Empty);
                 Assert.Equal("", Field<TextBox>(form, "textBoxOutput").Text);
                 form.Close();
             });
