@@ -66,7 +66,7 @@ namespace PhoneSearcher
             this.linkLabelRegister.TabIndex = 6;
             this.linkLabelRegister.TabStop = true;
             this.linkLabelRegister.Text = "Enter serial number";
-            this.linkLabelRegister.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel2_LinkClicked);
+            this.linkLabelRegister.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelRegister_LinkClicked);
             // 
             // linkLabelPurchase
             // 
@@ -77,7 +77,7 @@ namespace PhoneSearcher
             this.linkLabelPurchase.TabIndex = 7;
             this.linkLabelPurchase.TabStop = true;
             this.linkLabelPurchase.Text = "Purchase serial number";
-            this.linkLabelPurchase.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel3_LinkClicked);
+            this.linkLabelPurchase.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelPurchase_LinkClicked);
             // 
             // pictureBox1
             // 

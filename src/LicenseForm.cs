@@ -104,7 +104,7 @@ namespace PhoneSearcher
             Close();
         }
 
-        private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabelRegister_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Register regForm = new Register();
             regForm.RegInfo = this.regInfo;
@@ -120,7 +120,7 @@ namespace PhoneSearcher
             }
         }
 
-        private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabelPurchase_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start("IExplore.exe", "http://www.purchase-site.example");
         }

@@ -185,7 +185,7 @@ namespace PhoneSearcher.Tests
             Process.Start("chmod", "+x " + Path.Combine(folder, "IExplore.exe")).WaitForExit();
             Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
 
-            Call(new LicenseForm(), "linkLabel3_LinkClicked", null, null);
+            Call(new LicenseForm(), "linkLabelPurchase_LinkClicked", null, null);
             Call(new MainForm(), "linkLabel1_LinkClicked", null, null);
             string log = Path.Combine(folder, "IExplore.exe.log");
             for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length < 2); i++)
