@@ -32,8 +32,8 @@ namespace PhoneSearcher
         }
 
         /// <summary>
-        /// Signature for marshalling one log line to the UI thread; teh holds WriteLine under this
-        /// type.
+        /// Signature for marshalling one log line to the UI thread; writeLineHandler holds WriteLine
+        /// under this type.
         /// </summary>
         private delegate void TextEventHandler(string text);
 
@@ -59,8 +59,8 @@ namespace PhoneSearcher
         /// changes made here are what RegistryLocator works with.
         /// </summary>
         private RegInfo regInfo;
-        private TextEventHandler teh;
-        private MethodInvoker eeh;
+        private TextEventHandler writeLineHandler;
+        private MethodInvoker enableInterfaceHandler;
 
         /// <summary>
         /// Appends a timestamped line and scrolls to the end; it must run on the UI thread. Once
@@ -79,15 +79,16 @@ namespace PhoneSearcher
 
         /// <summary>
         /// Worker-side entry to WriteLine. Control.Invoke blocks until the UI thread has written
-        /// the line, so log order matches call order; teh must already be set by MainForm_Load.
-        /// Once the window has closed, Invoke throws InvalidOperationException (or its subclass
-        /// ObjectDisposedException) and the line is dropped, as there is no log left to write to.
+        /// the line, so log order matches call order; writeLineHandler must already be set by
+        /// MainForm_Load. Once the window has closed, Invoke throws InvalidOperationException (or its
+        /// subclass ObjectDisposedException) and the line is dropped, as there is no log left to
+        /// write to.
         /// </summary>
         private void InvokeWriter(string text)
         {
             try
             {
-                Invoke(teh, new object[] { text });
+                Invoke(writeLineHandler, new object[] { text });
             }
             catch (InvalidOperationException)
             {
@@ -102,7 +103,7 @@ namespace PhoneSearcher
         {
             try
             {
-                Invoke(eeh);
+                Invoke(enableInterfaceHandler);
             }
             catch (InvalidOperationException)
             {
@@ -196,8 +197,8 @@ namespace PhoneSearcher
                 // Stops the HTTP stack sending an "Expect: 100-continue" header and waiting for
                 // the server's reply before a request body.
                 ServicePointManager.Expect100Continue = false;
-                eeh = EnableInterface;
-                teh = WriteLine;
+                enableInterfaceHandler = EnableInterface;
+                writeLineHandler = WriteLine;
                 // Selects the first engine so searchType is never -1 when Start is pressed.
                 comboBoxEngine.SelectedIndex = 0;
 
