@@ -407,8 +407,8 @@ namespace PhoneSearcher
 
         /// <summary>
         /// The page count and page fetching live in SearchEngines; this method only loops and
-        /// extracts numbers. pList and counter are passed by ref, so the loop bound can change as
-        /// pages are fetched.
+        /// extracts numbers. totalPages and searchResults are passed by ref, so the loop bound can
+        /// change as pages are fetched.
         /// </summary>
         bool SearchMSN(List<string> phones, CookieContainer cookies, string useragent, string phrase)
         {
@@ -422,22 +422,22 @@ namespace PhoneSearcher
                 string resultPage;
 
                 // Get Pages count
-                int pList = 0;
-                int counter = 0;
-                if (!SearchEngines.GetPagesNumberMSN(cookies, null, useragent, phrase, out pList, ref counter))
+                int totalPages = 0;
+                int searchResults = 0;
+                if (!SearchEngines.GetPagesNumberMSN(cookies, null, useragent, phrase, out totalPages, ref searchResults))
                     return false;
 
                 // Get Phones
 
 
-                for (int j = 0; j < pList; ++j)
+                for (int j = 0; j < totalPages; ++j)
                 {
                     if (canceled)
                         return false;
 
                     resultPage = "";
                     // A failed page is traced and skipped rather than ending the search.
-                    if (!SearchEngines.GetPageMSN(cookies, null, useragent, phrase, out resultPage, ref pList, ref counter, j))
+                    if (!SearchEngines.GetPageMSN(cookies, null, useragent, phrase, out resultPage, ref totalPages, ref searchResults, j))
                     {
                         Trace.WriteLine("Could not get page: " + j);
                         continue;
@@ -467,8 +467,8 @@ namespace PhoneSearcher
         }
         
         /// <summary>
-        /// Same flow as SearchMSN with the Yahoo helpers. pList is reread on each loop test because
-        /// GetPageYahoo may change it through ref.
+        /// Same flow as SearchMSN with the Yahoo helpers. totalPages is reread on each loop test
+        /// because GetPageYahoo may change it through ref.
         /// </summary>
         bool SearchYahoo(List<string> phones, CookieContainer cookies, string useragent, string phrase)
         {
@@ -477,20 +477,20 @@ namespace PhoneSearcher
                 Regex findPhonePattern = new Regex(@"([\(]?(?<AreaCode>[0-9]{3})[\)]?)?[ \.\-]?(?<Exchange>[0-9]{3})[ \.\-](?<Number>[0-9]{4})");
 
                 // get the numbers
-                int pList = 0; // the number of pages
-                int counter = 0; // the number of results
-                if (!SearchEngines.GetPagesNumberYahoo(cookies, null, useragent, phrase, out pList, ref counter))
+                int totalPages = 0; // the number of pages
+                int searchResults = 0; // the number of results
+                if (!SearchEngines.GetPagesNumberYahoo(cookies, null, useragent, phrase, out totalPages, ref searchResults))
                     return false;
 
                 // Get results
-                string result;
-                for (int j = 0; j < pList; ++j)
+                string resultPage;
+                for (int j = 0; j < totalPages; ++j)
                 {
                     if (canceled)
                         return false;
 
-                    result = "";
-                    if (!SearchEngines.GetPageYahoo(cookies, null, useragent, phrase, out result, ref pList, ref counter, j))
+                    resultPage = "";
+                    if (!SearchEngines.GetPageYahoo(cookies, null, useragent, phrase, out resultPage, ref totalPages, ref searchResults, j))
                     {
                         Trace.WriteLine("Could not get page: " + j);
                         continue;
@@ -498,7 +498,7 @@ namespace PhoneSearcher
 
                     InvokeWriter("Scrapping Page " + (j));
 
-                    MatchCollection phoneMatches = findPhonePattern.Matches(result);
+                    MatchCollection phoneMatches = findPhonePattern.Matches(resultPage);
 
                     foreach (Match phoneMatch in phoneMatches)
                     {
@@ -531,21 +531,21 @@ namespace PhoneSearcher
                 string resultPage;
 
                 // Get Pages count
-                int pList = 0;
-                int counter = 0;
-                if (!SearchEngines.GetPagesNumberGoogle(cookies, null, useragent, phrase, out pList, ref counter))
+                int totalPages = 0;
+                int searchResults = 0;
+                if (!SearchEngines.GetPagesNumberGoogle(cookies, null, useragent, phrase, out totalPages, ref searchResults))
                     return false;
 
                 // Get Phones
 
 
-                for (int j = 0; j < pList; ++j)
+                for (int j = 0; j < totalPages; ++j)
                 {
                     if (canceled)
                         return false;
 
                     resultPage = "";
-                    if (!SearchEngines.GetPageGoogle(cookies, null, useragent, phrase, out resultPage, ref pList, ref counter, j))
+                    if (!SearchEngines.GetPageGoogle(cookies, null, useragent, phrase, out resultPage, ref totalPages, ref searchResults, j))
                     {
                         Trace.WriteLine("Could not get page: " + j);
                         continue;
@@ -676,14 +676,14 @@ namespace PhoneSearcher
 
                 // Group 1 is the href up to and including "page=", e.g. "/search?…&page=", so
                 // appending j selects page j.
-                string strToMatch = getPagesCount.Success ? getPagesCount.Groups[1].Value : "/search?search_terms=" + HttpUtility.UrlEncode(phrase) + "&expansion_factor=4&page=";
+                string pagingPath = getPagesCount.Success ? getPagesCount.Groups[1].Value : "/search?search_terms=" + HttpUtility.UrlEncode(phrase) + "&expansion_factor=4&page=";
                 // Get Phones
                 for (int j = 1; j <= result; ++j)
                 {
                     if (canceled)
                         return false;
                     InvokeWriter("Scrapping Page " + (j ));
-                    resultPage = HttpClient.Get("http://www.yellowpages.com" + strToMatch + j, 
+                    resultPage = HttpClient.Get("http://www.yellowpages.com" + pagingPath + j, 
                                                    null, cookies, null, useragent, 2 * 60 * 1000);
 
                     if (String.IsNullOrEmpty(resultPage))
