@@ -375,7 +375,7 @@ namespace PhoneSearcher
                 {
                     if (canceled)
                         return false;
-                    InvokeWriter("Scrapping Page " + (j ));
+                    InvokeWriter("Scrapping Page " + j);
                     resultPage = HttpClient.Get("http://yellowpages.superpages.com/listings.jsp?C="+ HttpUtility.UrlEncode(phrase) +"&STYPE=S&paging=1&MBP=1&F=1&OO=1&MCBP=true&PS=30&PI=" +j*30,
                                                null, cookies, null, useragent, 2 * 60 * 1000);
 
@@ -443,7 +443,7 @@ namespace PhoneSearcher
                         continue;
                     }
 
-                    InvokeWriter("Scrapping Page " + (j ));
+                    InvokeWriter("Scrapping Page " + j);
 
                     MatchCollection phoneMatches = findPhonePattern.Matches(resultPage);
 
@@ -496,7 +496,7 @@ namespace PhoneSearcher
                         continue;
                     }
 
-                    InvokeWriter("Scrapping Page " + (j));
+                    InvokeWriter("Scrapping Page " + j);
 
                     MatchCollection phoneMatches = findPhonePattern.Matches(resultPage);
 
@@ -551,7 +551,7 @@ namespace PhoneSearcher
                         continue;
                     }
 
-                    InvokeWriter("Scrapping Page " + (j ));
+                    InvokeWriter("Scrapping Page " + j);
 
                     MatchCollection phoneMatches = findPhonePattern.Matches(resultPage);
 
@@ -614,7 +614,7 @@ namespace PhoneSearcher
                 {
                     if (canceled)
                         return false;
-                    InvokeWriter("Scrapping Page " + (j ));
+                    InvokeWriter("Scrapping Page " + j);
                     resultPage = HttpClient.Get("http://www.youtube.com/results?search_query=" + HttpUtility.UrlEncode(phrase) + "&page=" + j, 
                                                     null, cookies, null, useragent, 2 * 60 * 1000);
 
@@ -682,7 +682,7 @@ namespace PhoneSearcher
                 {
                     if (canceled)
                         return false;
-                    InvokeWriter("Scrapping Page " + (j ));
+                    InvokeWriter("Scrapping Page " + j);
                     resultPage = HttpClient.Get("http://www.yellowpages.com" + pagingPath + j, 
                                                    null, cookies, null, useragent, 2 * 60 * 1000);
 
@@ -746,7 +746,7 @@ namespace PhoneSearcher
                 {
                     if (canceled)
                         return false;
-                    InvokeWriter("Scrapping Page " + (j));
+                    InvokeWriter("Scrapping Page " + j);
                     // The phrase is encoded twice because it sits inside PARMAPI, whose own value
                     // is already URL-encoded (%26 for &, %3D for =). The PI offset steps by 10 per
                     // page.

@@ -39,7 +39,7 @@ namespace PhoneSearcher
                 html = HttpClient.Get("http://www.google.com/search?hl=en&q=" +
                     HttpUtility.UrlEncode(searchString) + "&hl=en&start=" + (i * 10).ToString() + "&sa=N"
                     , proxy, cookies, null, userAgent, 60000);
-                if ((string.IsNullOrEmpty(html)))
+                if (string.IsNullOrEmpty(html))
                     return false;
 
                 //one phrase of it - "We couldn't find any web pages that contain the terms",
@@ -84,7 +84,7 @@ namespace PhoneSearcher
             {
                 string html = HttpClient.Get("http://www.google.com/search?hl=en&q=" +
                     HttpUtility.UrlEncode(searchString) + "&hl=en&start=0&sa=N", proxy, cookies, null, userAgent, 60000);
-                if ((string.IsNullOrEmpty(html)))
+                if (string.IsNullOrEmpty(html))
                     return false;
 
                 //one phrase of it - "We couldn't find any web pages that contain the terms",
@@ -123,7 +123,7 @@ namespace PhoneSearcher
                     "http://search.yahoo.com/search?p=" + HttpUtility.UrlEncode(searchString) +
                     "&ei=UTF-8&fr=yfp-t-501&xargs=0&pstart=1&b=" + (i * 10 + 1).ToString(),
                     proxy, cookies, null, userAgent, 60000);
-                if ((string.IsNullOrEmpty(html)))
+                if (string.IsNullOrEmpty(html))
                     return false;
 
                 // Unlike the Google pattern, this one matches plain text ending in " for", with no
@@ -163,7 +163,7 @@ namespace PhoneSearcher
                     "http://search.yahoo.com/search?p=" + HttpUtility.UrlEncode(searchString) +
                     "&ei=UTF-8&fr=yfp-t-501&xargs=0&pstart=1&b=1",
                     proxy, cookies, null, userAgent, 60000);
-                if ((string.IsNullOrEmpty(html)))
+                if (string.IsNullOrEmpty(html))
                     return false;
 
                 Regex reg = new Regex(" of (about )?([\\d,]*?) for");
@@ -199,7 +199,7 @@ namespace PhoneSearcher
                 html = HttpClient.Get("http://search.msn.com/results.aspx?q=" +
                     HttpUtility.UrlEncode(searchString) + "&first=" + (i * 10 + 1).ToString()
                     , proxy, cookies, null, userAgent, 60000);
-                if ((string.IsNullOrEmpty(html)))
+                if (string.IsNullOrEmpty(html))
                     return false;
 
                 //one phrase of it - "We couldn't find any web pages that contain the terms",
@@ -236,16 +236,14 @@ namespace PhoneSearcher
                 // Both cookies are added to the caller's container for every .msn.com path, so
                 // later GetPageMSN calls that share the container send them too. A null container
                 // makes Add throw, and the catch returns false.
-                Cookie c = new Cookie("mkt2", "ui=en-US", "/", ".msn.com");
-                cookies.Add(c);
-                c = new Cookie("culture", "a=en-US", "/", ".msn.com");
-                cookies.Add(c);
+                cookies.Add(new Cookie("mkt2", "ui=en-US", "/", ".msn.com"));
+                cookies.Add(new Cookie("culture", "a=en-US", "/", ".msn.com"));
 
                 // No offset is given, so this is the first page of results.
                 string html = HttpClient.Get("http://search.msn.com/results.aspx?q=" +
                     HttpUtility.UrlEncode(searchString)
                     , proxy, cookies, null, userAgent, 60000);
-                if ((string.IsNullOrEmpty(html)))
+                if (string.IsNullOrEmpty(html))
                     return false;
 
                 //one phrase of it - "We couldn't find any web pages that contain the terms",
