@@ -2,8 +2,6 @@
  * Pairs a login name with its password and treats accounts with the same name as equal, so hashed
  * collections keep at most one entry per name.
  */
-using CreatorDevelopment.HttpLibrary;
-
 namespace PhoneSearcher
 {
     class Account
